@@ -1,0 +1,11 @@
+using Assets.Scripts.Core.VFX;
+using UnityEngine;
+using strange.extensions.dispatcher.api;
+
+/// <summary>
+/// Requests to start or stop the exhaust animation.
+/// </summary>
+public enum CarExhaustEvents {
+	RequestPlayExhaustAnim,
+	RequestStopExhaustAnim
+}

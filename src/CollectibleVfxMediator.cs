@@ -1,0 +1,10 @@
+using strange.extensions.mediation.impl;
+
+public class CollectibleVfxMediator : EventMediator<CollectibleVfxView>
+{
+    public override void OnRegister()
+    {
+        dispatcher.AddListener(CollectibleVfxEvents.CoinCollected, view.OnCoinCollected);
+        dispatcher.AddListener(CollectibleVfxEvents.FixItemCollected, view.OnFixItemCollected);
+    }
+}

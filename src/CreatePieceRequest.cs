@@ -1,0 +1,7 @@
+/// <summary>
+/// Payload for a piece request; a default instance asks for Straight.
+/// </summary>
+public struct CreatePieceRequest
+{
+    public GeneratorPieceTypes pieceType;
+}

@@ -1,0 +1,43 @@
+/// <summary>
+/// Values follow declaration order, so add new members at the end. ShowSavePopup and ShowLoadPopup
+/// here are separate from the members of the same names in EditorPopupEvents.
+/// </summary>
+public enum EditorEvents {
+    PieceCreated,
+    ClearLevel,
+    ShowHelp,
+    PieceChanged,
+    RequestSave,
+    RequestSaveAsGZip,
+    RequestLoad,
+    CreatePieceRequest,
+    ShowSavePopup,
+    ShowLoadPopup,
+    TestLevel,
+    FilterRoads,
+    CameraModeChanged,
+    PlacementModeChanged,
+    DisableInputRequest,
+    EnableInputRequest,
+    RandomBeautify,
+    RandomCoins,
+    AnalyzeLevels,
+    LevelLoaded,
+    ResponseLevelNames,
+    RequestLevelNames,
+    RequestLoadFromPath,
+    AddRandomCoinsToAll,
+    ChangePlacementModeRequest,
+    RequestSaveEditorSettings,
+    SaveForUndo,
+    Undo,
+    Redo,
+    LoadLevelShortcut,
+    SaveLevelShortcut,
+    AlignRoads,
+    ReorganizeRoads,
+    DetermineDifficulty,
+    SetPlacementMode,
+    IsCameraInputDisabled,
+    UpdateCoinCountText
+}
