@@ -1,7 +1,6 @@
 using strange.extensions.mediation.impl;
 using Assets.Scripts.Model;
 using Assets.Scripts.Config;
-using Assets.Scripts.Signal;
 using EVP;
 using Assets.Scripts.Event;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Core.VFX;
 using UnityEngine;
 using strange.extensions.dispatcher.api;
 

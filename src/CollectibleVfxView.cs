@@ -8,7 +8,7 @@ public class CollectibleVfxView : EventView
 
     public void OnCoinCollected()
     {
-
+        CoinVfx.Play();
     }
 
     /// <summary>

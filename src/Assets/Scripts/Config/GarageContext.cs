@@ -29,6 +29,7 @@ namespace Assets.Scripts.Config
             mediationBinder.Bind<VehicleColorController>().To<View.Car.VehicleColorControllerMediator>();
             mediationBinder.Bind<View.Garage.GarageCameraController>().To<View.Garage.GarageCameraMediator>();
             mediationBinder.Bind<PhotoEffectView>().To<PhotoEffectMediator>();
+            mediationBinder.Bind<View.Car.VehicleDecalController>().To<View.Car.VehicleDecalMediator>();
 
             // Once() removes the binding after the first START, so garage init runs only one time
             // per context.

@@ -1,5 +1,4 @@
 using Assets.Scripts.Model;
-using Assets.Scripts.Service.InApp;
 using strange.extensions.command.impl;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using Assets.Scripts.Event;
 using Assets.Scripts.Model;
 using Assets.Scripts.Model.Vo;
 using Assets.Scripts.Service.NetConnection;
-using Assets.Scripts.Service.Service.ApplicationLog;
 using EVP;
 using GhostCar;
 using strange.extensions.command.impl;

@@ -8,7 +8,6 @@ using Fabric.Answers;
 using Assets.Scripts.Model;
 using Assets.Scripts.Model.Vo;
 using Assets.Scripts.Service.Ad.Enums;
-using Assets.Scripts.Service.Notification;
 using Assets.Scripts.Service.TradPlus;
 using strange.extensions.command.impl;
 using UnityEngine;
@@ -36,8 +35,7 @@ namespace Assets.Scripts.Controller.Game
         {
             gameModel.LastResult.ElapsedTime = gameModel.CurrentTime;
             // Stars come from the raw elapsed time against thresholds scaled from the level's
-            // startTime. A time exactly equal to star2Time matches none of the bands below and
-            // keeps the initial single star.
+            // startTime; each band includes its upper bound.
             var starCount = 1;
             var starMinimumTime = LevelItemsHelper.GetLevelItem(levelModel.CurrentLevelIndex).startTime;
             var star1Time = starMinimumTime*(1 + GameConfig.Star1TimePercent/100);
@@ -48,7 +46,7 @@ namespace Assets.Scripts.Controller.Game
             {
                 starCount = 3;
             }
-            if (gameModel.LastResult.ElapsedTime > star3Time && gameModel.LastResult.ElapsedTime < star2Time)
+            if (gameModel.LastResult.ElapsedTime > star3Time && gameModel.LastResult.ElapsedTime <= star2Time)
             {
                 starCount = 2;
             }

@@ -1,6 +1,5 @@
 using Assets.Scripts.Event;
 using Assets.Scripts.Model;
-using Assets.Scripts.View.Level;
 using EVP;
 using strange.extensions.command.impl;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using Assets.Scripts.Service.BackEnd;
-using Assets.Scripts.Service.Network;
 using strange.extensions.command.impl;
 using UnityEngine;
 

@@ -39,12 +39,12 @@ namespace Assets.Scripts.View.Base
             // nothing nonzero was saved.
             if (Level == 0)
             {
-                OnLevelChange(_tempValue != 0 ? _tempValue : 1);
+                OnLevelChange(Level = _tempValue != 0 ? _tempValue : 1);
             }
             else
             {
                 _tempValue = Level;
-                OnLevelChange(0f);
+                OnLevelChange(Level = 0f);
             }
         }
     }

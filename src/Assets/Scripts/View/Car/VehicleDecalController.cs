@@ -42,15 +42,14 @@ namespace Assets.Scripts.View.Car
 
         public void Initialize()
         {
-            // Keys DoorL and DoorR are bound to the opposite door objects.
-            this.categoryMap = new Dictionary<VehicleVinylCategories, GameObject>(Enum.GetValues(typeof(VehicleVinylCategories)).Length)
+            this.categoryMap = new Dictionary<VehicleVinylCategories, GameObject>(System.Enum.GetValues(typeof(VehicleVinylCategories)).Length)
             {
                 {VehicleVinylCategories.Roof, Roof },
                 {VehicleVinylCategories.Hood, Hood },
                 {VehicleVinylCategories.MudGuardFL, MudGuardFL },
                 {VehicleVinylCategories.MudGuardFR, MudGuardFR },
-                {VehicleVinylCategories.DoorL, DoorR },
-                {VehicleVinylCategories.DoorR, DoorL },
+                {VehicleVinylCategories.DoorL, DoorL },
+                {VehicleVinylCategories.DoorR, DoorR },
             };
 
             // Every decal part starts hidden with no texture until a vinyl is previewed.
@@ -94,7 +93,13 @@ namespace Assets.Scripts.View.Car
 
         public void SetVinyls(Dictionary<VehicleVinylCategories, string> vinyls)
         {
-
+            // Each part shows its category's saved vinyl; parts without one are cleared.
+            foreach (var pair in categoryMap)
+            {
+                string id;
+                var vinyl = vinyls.TryGetValue(pair.Key, out id) ? GetItem(id) : null;
+                this.SetDecalTexture(pair.Value, vinyl != null ? vinyl.sprite : null);
+            }
         }
 
         public void FocusCameraToPart(VehicleVinylCategories category)

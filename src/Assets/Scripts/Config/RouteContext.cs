@@ -1,0 +1,26 @@
+using strange.extensions.context.impl;
+using Assets.Scripts.Controller.Init;
+
+namespace Assets.Scripts.Config
+{
+    /// <summary>
+    /// Context for the route scene: its start shows the level screen.
+    /// </summary>
+    public class RouteContext : MVCSContext
+    {
+        public RouteContext(UnityEngine.MonoBehaviour view) : base(view)
+        {
+        }
+
+        public RouteContext(UnityEngine.MonoBehaviour view, strange.extensions.context.api.ContextStartupFlags flags) : base(view, flags)
+        {
+        }
+
+        protected override void mapBindings()
+        {
+            base.mapBindings();
+
+            commandBinder.Bind(strange.extensions.context.api.ContextEvent.START).To<InitRouteCommand>();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Assets.Scripts.Model;
+using strange.extensions.command.impl;
+
+namespace Assets.Scripts.Controller.Game
+{
+    /// <summary>
+    /// Logs a restarted level with the run's figures, as FailedCommand logs LevelFail.
+    /// </summary>
+    public class LogLevelRestartCommand : EventCommand
+    {
+        [Inject] public IVehicleModel vehicleModel { get; set; }
+        [Inject] public IGameModel gameModel { get; set; }
+        [Inject] public IPlayerModel playerModel { get; set; }
+        [Inject] public ILevelModel levelModel { get; set; }
+        [Inject] public IApplicationLogger applicationLogger { get; set; }
+
+        public override void Execute()
+        {
+            applicationLogger.LevelRestart(levelModel.CurrentLevel.Id, vehicleModel.CurrentVehicle.Id, gameModel.CurrentTime, levelModel.CurrentLevel.CollectableCoinCount, gameModel.LastResult.CollectedCoin, gameModel.LastResult.CollectedTimer, 0, 0, playerModel.Settings.ControllerType.ToString());
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Assets.Scripts.Enum
+{
+    /// <summary>
+    /// State of the current run.
+    /// </summary>
+    public enum GameState
+    {
+        NotStarted,
+        Ready,
+        Playing,
+        Pause,
+        Completed
+    }
+}

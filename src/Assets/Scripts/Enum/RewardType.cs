@@ -1,0 +1,11 @@
+namespace Assets.Scripts.Enum
+{
+    /// <summary>
+    /// Reward a rewarded video is shown for.
+    /// </summary>
+    public enum RewardType
+    {
+        None,
+        Coin
+    }
+}

@@ -1,0 +1,15 @@
+// Replacement for StrangeIoC's strange.extensions.dispatcher.eventdispatcher.api.IEvent, written from the project's callers.
+namespace strange.extensions.dispatcher.eventdispatcher.api
+{
+    /// <summary>
+    /// A dispatched event: its key, the dispatcher that sent it and its data.
+    /// </summary>
+    public interface IEvent
+    {
+        object type { get; set; }
+
+        object target { get; set; }
+
+        object data { get; set; }
+    }
+}

@@ -1,0 +1,44 @@
+// Stand-in for Unity Ads' UnityEngine.Advertisements.Advertisement (ad service not available here).
+namespace UnityEngine.Advertisements
+{
+    /// <summary>
+    /// The ad service: showing an ad reports NextResult to the caller's callback at once.
+    /// </summary>
+    public static class Advertisement
+    {
+        public static bool isInitialized { get; private set; }
+
+        /// <summary>
+        /// Host side, not Unity API: what the next ad shown reports (Finished unless set).
+        /// </summary>
+        public static ShowResult NextResult { get; set; } = ShowResult.Finished;
+
+        public static void Initialize(string gameId, bool testMode = false)
+        {
+            isInitialized = true;
+        }
+
+        public static bool IsReady() => isInitialized;
+
+        public static void Show()
+        {
+            Show(null, null);
+        }
+
+        public static void Show(ShowOptions showOptions)
+        {
+            Show(null, showOptions);
+        }
+
+        public static void Show(string placementId, ShowOptions showOptions = null)
+        {
+            showOptions?.resultCallback?.Invoke(NextResult);
+        }
+
+        internal static void Reset()
+        {
+            isInitialized = false;
+            NextResult = ShowResult.Finished;
+        }
+    }
+}

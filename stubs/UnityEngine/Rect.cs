@@ -1,0 +1,25 @@
+// Stand-in for Unity's UnityEngine.Rect (engine not available here).
+using System;
+
+namespace UnityEngine
+{
+    /// <summary>
+    /// A rectangle by its corner and size.
+    /// </summary>
+    [Serializable]
+    public struct Rect
+    {
+        public float x;
+        public float y;
+        public float width;
+        public float height;
+
+        public Rect(float x, float y, float width, float height)
+        {
+            this.x = x;
+            this.y = y;
+            this.width = width;
+            this.height = height;
+        }
+    }
+}

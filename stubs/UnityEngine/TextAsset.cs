@@ -1,0 +1,16 @@
+// Stand-in for Unity's UnityEngine.TextAsset (engine not available here).
+namespace UnityEngine
+{
+    /// <summary>
+    /// A text file of the build.
+    /// </summary>
+    public class TextAsset : Object
+    {
+        public TextAsset(string text)
+        {
+            this.text = text;
+        }
+
+        public string text { get; private set; }
+    }
+}
