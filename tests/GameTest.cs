@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Assets.Scripts.Event;
 using Example;
 using strange.extensions.dispatcher.eventdispatcher.api;
 using UnityEngine;
@@ -36,6 +37,16 @@ namespace Game.Tests
         {
             GameHost.Start(SaveFolder);
             Run(3);
+        }
+
+        /// <summary>
+        /// Boots, loads the current level and steps until play has started.
+        /// </summary>
+        protected void PlayLevel()
+        {
+            Boot();
+            Dispatch(GameEvent.LoadLevel);
+            Run(0.5f);
         }
 
         protected static void Run(float seconds)

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Firebase.Analytics;
 using UnityEngine;
 
@@ -17,14 +20,32 @@ namespace Initialization
             get { return Application.internetReachability == NetworkReachability.NotReachable; }
         }
 
-        private void Log(string name, params Parameter[] parameters)
+        /// <summary>
+        /// One event named like the calling method, each argument a parameter named like its own.
+        /// </summary>
+        private void Log(MethodBase method, params object[] values)
         {
+            var name = method.Name;
+            var parameters = method.GetParameters().Select((parameter, i) => ToParameter(parameter.Name, values[i])).ToArray();
             if (IsOffline)
             {
                 offlineLogs.Add(new OfflineLog(name, parameters));
                 return;
             }
             FirebaseAnalytics.LogEvent(name, parameters);
+        }
+
+        private static Parameter ToParameter(string name, object value)
+        {
+            if (value is int)
+            {
+                return new Parameter(name, (int)value);
+            }
+            if (value is float)
+            {
+                return new Parameter(name, (float)value);
+            }
+            return new Parameter(name, Convert.ToString(value));
         }
 
         public void SendOfflineLogs()
@@ -40,35 +61,154 @@ namespace Initialization
             offlineLogs.Clear();
         }
 
-        public void LevelStart(int level_id, string type, int car_id, string controllerType) { Log("LevelStart", new Parameter("level_id", level_id), new Parameter("type", type), new Parameter("car_id", car_id), new Parameter("controllerType", controllerType)); }
-        public void LevelSuccess(int level_id, int car_id, float duration, int coinTarget, int coinCollected, int timerCollected, int goldGained, int star, string controllerType) { Log("LevelSuccess", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("duration", duration), new Parameter("coinTarget", coinTarget), new Parameter("coinCollected", coinCollected), new Parameter("timerCollected", timerCollected), new Parameter("goldGained", goldGained), new Parameter("star", star), new Parameter("controllerType", controllerType)); }
-        public void LevelFail(int level_id, string reason, int car_id, float duration, int coinTarget, int coinCollected, int timerCollected, int goldGained, int star, string controllerType) { Log("LevelFail", new Parameter("level_id", level_id), new Parameter("reason", reason), new Parameter("car_id", car_id), new Parameter("duration", duration), new Parameter("coinTarget", coinTarget), new Parameter("coinCollected", coinCollected), new Parameter("timerCollected", timerCollected), new Parameter("goldGained", goldGained), new Parameter("star", star), new Parameter("controllerType", controllerType)); }
-        public void LevelRestart(int level_id, int car_id, float duration, int coinTarget, int coinCollected, int timerCollected, int goldGained, int star, string controllerType) { Log("LevelRestart", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("duration", duration), new Parameter("coinTarget", coinTarget), new Parameter("coinCollected", coinCollected), new Parameter("timerCollected", timerCollected), new Parameter("goldGained", goldGained), new Parameter("star", star), new Parameter("controllerType", controllerType)); }
-        public void LevelQuitMainMenu(int level_id, int car_id, float duration, int coinTarget, int coinCollected, int timerCollected, int goldGained, int star, string controllerType) { Log("LevelQuitMainMenu", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("duration", duration), new Parameter("coinTarget", coinTarget), new Parameter("coinCollected", coinCollected), new Parameter("timerCollected", timerCollected), new Parameter("goldGained", goldGained), new Parameter("star", star), new Parameter("controllerType", controllerType)); }
-        public void CarPurchased(int car_id, int curremtMaxLevelID, int totalCoinAmount) { Log("CarPurchased", new Parameter("car_id", car_id), new Parameter("curremtMaxLevelID", curremtMaxLevelID), new Parameter("totalCoinAmount", totalCoinAmount)); }
-        public void ColorPurchased(string color_id, int curremtMaxLevelID, int totalCoinAmount) { Log("ColorPurchased", new Parameter("color_id", color_id), new Parameter("curremtMaxLevelID", curremtMaxLevelID), new Parameter("totalCoinAmount", totalCoinAmount)); }
-        public void MainMenuRewardedVideoClicked(int totalCoinAmount, int currentMaxLevelID) { Log("MainMenuRewardedVideoClicked", new Parameter("totalCoinAmount", totalCoinAmount), new Parameter("currentMaxLevelID", currentMaxLevelID)); }
-        public void GiftClaimed(int day_id, int currentMaxLevelID, int totalCoinAmount) { Log("GiftClaimed", new Parameter("day_id", day_id), new Parameter("currentMaxLevelID", currentMaxLevelID), new Parameter("totalCoinAmount", totalCoinAmount)); }
-        public void TakePhoto(int car_id, int curremtMaxLevelID, int totalCoinAmount) { Log("TakePhoto", new Parameter("car_id", car_id), new Parameter("curremtMaxLevelID", curremtMaxLevelID), new Parameter("totalCoinAmount", totalCoinAmount)); }
-        public void CheckpointPassed(int level_id, int car_id, int checkpoint_id) { Log("CheckpointPassed", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("checkpoint_id", checkpoint_id)); }
-        public void CheckpointVideoClicked(int level_id, int car_id, int checkpoint_id) { Log("CheckpointVideoClicked", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("checkpoint_id", checkpoint_id)); }
-        public void FailGameInterstitialSeen(int level_id) { Log("FailGameInterstitialSeen", new Parameter("level_id", level_id)); }
-        public void EndGameInterstitialSeen(int level_id) { Log("EndGameInterstitialSeen", new Parameter("level_id", level_id)); }
-        public void PauseGameInterstitialSeen(int level_id) { Log("PauseGameInterstitialSeen", new Parameter("level_id", level_id)); }
-        public void LikedOurGameClicked(bool clicked) { Log("LikedOurGameClicked", new Parameter("clicked", clicked.ToString())); }
-        public void ControllerSettingsChangedMainMenu(string controllerType) { Log("ControllerSettingsChangedMainMenu", new Parameter("controllerType", controllerType)); }
-        public void ControllerSettingsChangedInGame(string controllerType) { Log("ControllerSettingsChangedInGame", new Parameter("controllerType", controllerType)); }
-        public void VolumeSettingsChangedMainMenu(float value) { Log("VolumeSettingsChangedMainMenu", new Parameter("value", value)); }
-        public void VolumeSettingsChangedInGame(float value) { Log("VolumeSettingsChangedInGame", new Parameter("value", value)); }
-        public void LanguageSettingsChangedMainMenu(int value) { Log("LanguageSettingsChangedMainMenu", new Parameter("value", value)); }
-        public void LanguageSettingsChangedInGame(int value) { Log("LanguageSettingsChangedInGame", new Parameter("value", value)); }
-        public void TimeIsUp(int level_id, int car_id, int currentMaxLevelId) { Log("TimeIsUp", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("currentMaxLevelId", currentMaxLevelId)); }
-        public void TimeIsUpRetry(int level_id, int car_id, int currentMaxLevelId) { Log("TimeIsUpRetry", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("currentMaxLevelId", currentMaxLevelId)); }
-        public void TimeIsUpTimePurchased(int level_id, int car_id, int currentMaxLevelId, int totalCoinAmount, int price) { Log("TimeIsUpTimePurchased", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("currentMaxLevelId", currentMaxLevelId), new Parameter("totalCoinAmount", totalCoinAmount), new Parameter("price", price)); }
-        public void TimeIsUpVideoWatch(int level_id, int car_id) { Log("TimeIsUpVideoWatch", new Parameter("level_id", level_id), new Parameter("car_id", car_id)); }
-        public void CheckpointRetry(int level_id, int car_id, int currentMaxLevelId) { Log("CheckpointRetry", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("currentMaxLevelId", currentMaxLevelId)); }
-        public void CheckpointPurchased(int level_id, int car_id, int currentMaxLevelId, int totalCoinAmount, int price) { Log("CheckpointPurchased", new Parameter("level_id", level_id), new Parameter("car_id", car_id), new Parameter("currentMaxLevelId", currentMaxLevelId), new Parameter("totalCoinAmount", totalCoinAmount), new Parameter("price", price)); }
-        public void LevelCompletedConversion(int level_id) { Log("LevelCompletedConversion", new Parameter("level_id", level_id)); }
-        public void RetentionConversion(int days) { Log("RetentionConversion", new Parameter("days", days)); }
+        public void LevelStart(int level_id, string type, int car_id, string controllerType)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, type, car_id, controllerType);
+        }
+
+        public void LevelSuccess(int level_id, int car_id, float duration, int coinTarget, int coinCollected, int timerCollected, int goldGained, int star, string controllerType)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, duration, coinTarget, coinCollected, timerCollected, goldGained, star, controllerType);
+        }
+
+        public void LevelFail(int level_id, string reason, int car_id, float duration, int coinTarget, int coinCollected, int timerCollected, int goldGained, int star, string controllerType)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, reason, car_id, duration, coinTarget, coinCollected, timerCollected, goldGained, star, controllerType);
+        }
+
+        public void LevelRestart(int level_id, int car_id, float duration, int coinTarget, int coinCollected, int timerCollected, int goldGained, int star, string controllerType)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, duration, coinTarget, coinCollected, timerCollected, goldGained, star, controllerType);
+        }
+
+        public void LevelQuitMainMenu(int level_id, int car_id, float duration, int coinTarget, int coinCollected, int timerCollected, int goldGained, int star, string controllerType)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, duration, coinTarget, coinCollected, timerCollected, goldGained, star, controllerType);
+        }
+
+        public void CarPurchased(int car_id, int curremtMaxLevelID, int totalCoinAmount)
+        {
+            Log(MethodBase.GetCurrentMethod(), car_id, curremtMaxLevelID, totalCoinAmount);
+        }
+
+        public void ColorPurchased(string color_id, int curremtMaxLevelID, int totalCoinAmount)
+        {
+            Log(MethodBase.GetCurrentMethod(), color_id, curremtMaxLevelID, totalCoinAmount);
+        }
+
+        public void MainMenuRewardedVideoClicked(int totalCoinAmount, int currentMaxLevelID)
+        {
+            Log(MethodBase.GetCurrentMethod(), totalCoinAmount, currentMaxLevelID);
+        }
+
+        public void GiftClaimed(int day_id, int currentMaxLevelID, int totalCoinAmount)
+        {
+            Log(MethodBase.GetCurrentMethod(), day_id, currentMaxLevelID, totalCoinAmount);
+        }
+
+        public void TakePhoto(int car_id, int curremtMaxLevelID, int totalCoinAmount)
+        {
+            Log(MethodBase.GetCurrentMethod(), car_id, curremtMaxLevelID, totalCoinAmount);
+        }
+
+        public void CheckpointPassed(int level_id, int car_id, int checkpoint_id)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, checkpoint_id);
+        }
+
+        public void CheckpointVideoClicked(int level_id, int car_id, int checkpoint_id)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, checkpoint_id);
+        }
+
+        public void FailGameInterstitialSeen(int level_id)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id);
+        }
+
+        public void EndGameInterstitialSeen(int level_id)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id);
+        }
+
+        public void PauseGameInterstitialSeen(int level_id)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id);
+        }
+
+        public void LikedOurGameClicked(bool clicked)
+        {
+            Log(MethodBase.GetCurrentMethod(), clicked);
+        }
+
+        public void ControllerSettingsChangedMainMenu(string controllerType)
+        {
+            Log(MethodBase.GetCurrentMethod(), controllerType);
+        }
+
+        public void ControllerSettingsChangedInGame(string controllerType)
+        {
+            Log(MethodBase.GetCurrentMethod(), controllerType);
+        }
+
+        public void VolumeSettingsChangedMainMenu(float value)
+        {
+            Log(MethodBase.GetCurrentMethod(), value);
+        }
+
+        public void VolumeSettingsChangedInGame(float value)
+        {
+            Log(MethodBase.GetCurrentMethod(), value);
+        }
+
+        public void LanguageSettingsChangedMainMenu(int value)
+        {
+            Log(MethodBase.GetCurrentMethod(), value);
+        }
+
+        public void LanguageSettingsChangedInGame(int value)
+        {
+            Log(MethodBase.GetCurrentMethod(), value);
+        }
+
+        public void TimeIsUp(int level_id, int car_id, int currentMaxLevelId)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, currentMaxLevelId);
+        }
+
+        public void TimeIsUpRetry(int level_id, int car_id, int currentMaxLevelId)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, currentMaxLevelId);
+        }
+
+        public void TimeIsUpTimePurchased(int level_id, int car_id, int currentMaxLevelId, int totalCoinAmount, int price)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, currentMaxLevelId, totalCoinAmount, price);
+        }
+
+        public void TimeIsUpVideoWatch(int level_id, int car_id)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id);
+        }
+
+        public void CheckpointRetry(int level_id, int car_id, int currentMaxLevelId)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, currentMaxLevelId);
+        }
+
+        public void CheckpointPurchased(int level_id, int car_id, int currentMaxLevelId, int totalCoinAmount, int price)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id, car_id, currentMaxLevelId, totalCoinAmount, price);
+        }
+
+        public void LevelCompletedConversion(int level_id)
+        {
+            Log(MethodBase.GetCurrentMethod(), level_id);
+        }
+
+        public void RetentionConversion(int days)
+        {
+            Log(MethodBase.GetCurrentMethod(), days);
+        }
     }
 }

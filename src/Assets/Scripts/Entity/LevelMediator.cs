@@ -49,6 +49,16 @@ namespace Assets.Scripts.Entity
 
         private void OnDirectStart()
         {
+            StartCoroutine(StartNextFrame());
+        }
+
+        /// <summary>
+        /// Play starts a frame later, after the level's scene loads have finished: their callback
+        /// sets the state back to Ready.
+        /// </summary>
+        private IEnumerator StartNextFrame()
+        {
+            yield return null;
             gameModel.State = GameState.Playing;
         }
 

@@ -26,12 +26,14 @@ namespace Assets.Scripts.Model
         }
 
         /// <summary>
-        /// Reads the vehicle list from the text resource of that name.
+        /// Reads the vehicle list from the text resource of that name. Each login loads the data
+        /// and then every car bundle afresh, so the bundle map starts empty.
         /// </summary>
         public void LoadData(string name)
         {
             var text = Resources.Load<TextAsset>(name).text;
             _vehicles = JsonUtility.FromJson<VoList<VehicleVo>>(text).Items;
+            BundleMap.Clear();
         }
 
         public void SetById(int id)

@@ -1,0 +1,94 @@
+using Assets.Scripts.Enum;
+using Assets.Scripts.Event;
+using Assets.Scripts.Model;
+using EVP;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class LevelTests : GameTest
+    {
+        [Fact]
+        public void LoadLevelIgnoresSecondLoadAndStartsPlayAtStartPoint()
+        {
+            Boot();
+            Dispatch(GameEvent.LoadLevel);
+            Assert.Equal(GameElement.LoadingScreen, Get<IScreenModel>().Current);
+            Dispatch(GameEvent.LoadLevel);
+            Run(0.5f);
+            var vehicle = Get<IVehicleModel>().Vehicle.transform;
+            Assert.Equal(2, Output.ToString().Split(new[] { "LevelStart(level_id=1, type=FirstTime" }, System.StringSplitOptions.None).Length);
+            Assert.Equal(new Vector3(0, 1, 0), vehicle.position);
+            Assert.Equal(GameElement.HudScreen, Get<IScreenModel>().Current);
+            Assert.True(Get<IGameModel>().CurrentTime > 0);
+        }
+
+        [Fact]
+        public void ReplayKeepsUnchangedEnvironment()
+        {
+            PlayLevel();
+            var environment = GameObject.Find("Desert");
+            Get<IPlayerModel>().LastLevelIndex = 2;
+            Dispatch(GameEvent.LoadLevel);
+            Run(0.5f);
+            Assert.Contains("type=Replay", Output.ToString());
+            Assert.Same(environment, GameObject.Find("Desert"));
+        }
+
+        [Fact]
+        public void CheckpointStartCountsDownBeforePlay()
+        {
+            Boot();
+            var checkPoint = new GameObject("CheckPoint");
+            Object.DontDestroyOnLoad(checkPoint);
+            checkPoint.transform.position = new Vector3(5, 0, 5);
+            Get<IGameModel>().LastCheckPoint = checkPoint;
+            Dispatch(GameEvent.LoadLevel);
+            Run(0.5f);
+            var vehicle = Get<IVehicleModel>().Vehicle;
+            Assert.Equal(checkPoint.transform.position, vehicle.transform.position);
+            Assert.Equal(0, Time.timeScale);
+            Run(2.3f);
+            Assert.NotEqual(GameState.Playing, Get<IGameModel>().State);
+            Run(0.5f);
+            Assert.Equal(1, Time.timeScale);
+            Assert.Equal(GameState.Playing, Get<IGameModel>().State);
+            Assert.True(vehicle.GetComponent<VehicleController>().enabled);
+        }
+
+        [Fact]
+        public void PauseStopsAndSavesThenResumePlays()
+        {
+            PlayLevel();
+            var audio = Get<IVehicleModel>().Vehicle.GetComponent<VehicleAudio>();
+            var save = PlayerPrefs.GetString(Application.identifier);
+            Get<IPlayerModel>().Coin++;
+            Dispatch(GameEvent.Pause);
+            Assert.Equal(GameState.Pause, Get<IGameModel>().State);
+            Assert.Equal(0, Time.timeScale);
+            Assert.False(audio.enabled);
+            Assert.Equal(GameElement.PauseScreen, Get<IScreenModel>().Current);
+            Assert.NotEqual(save, PlayerPrefs.GetString(Application.identifier));
+            Dispatch(GameEvent.Resume);
+            Assert.Equal(GameElement.HudScreen, Get<IScreenModel>().Current);
+            Assert.Equal(GameState.Playing, Get<IGameModel>().State);
+            Assert.Equal(1, Time.timeScale);
+            Assert.True(audio.enabled);
+        }
+
+        [Fact]
+        public void CheckPointPutsCarBackWithItsRemainingTime()
+        {
+            PlayLevel();
+            var gameModel = Get<IGameModel>();
+            gameModel.LastCheckPoint = new GameObject("CheckPoint");
+            gameModel.LastCheckPoint.transform.position = new Vector3(5, 0, 5);
+            gameModel.CheckPointTimeRemaining = 12;
+            Dispatch(GameEvent.CheckPoint);
+            Assert.Equal(new Vector3(5, 0, 5), Get<IVehicleModel>().Vehicle.transform.position);
+            Assert.Equal(12, gameModel.RemainingTime);
+            Assert.Equal(0, Time.timeScale);
+        }
+    }
+}
