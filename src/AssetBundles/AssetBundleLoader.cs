@@ -9,11 +9,11 @@ namespace AssetBundles
     /// </summary>
     public class AssetBundleLoader
     {
-        private readonly MonoBehaviour _owner;
-
+        /// <summary>
+        /// The owner runs the asynchronous load as its coroutine; the loader itself keeps nothing.
+        /// </summary>
         public AssetBundleLoader(MonoBehaviour owner)
         {
-            _owner = owner;
         }
 
         public AssetBundle LoadBundleFromStreamingAssets(string path)
