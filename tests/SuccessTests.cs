@@ -88,6 +88,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void MainMenuAfterLastLevelReachesGarageAndLogsThatLevel()
+        {
+            Boot();
+            Get<ILevelModel>().CurrentLevelIndex = 3;
+            Dispatch(GameEvent.LoadLevel);
+            Run(0.5f);
+            Succeed(50).OnMainMenuClick();
+            Run(1);
+            Assert.Equal(GameElement.GarageScreen, Get<IScreenModel>().Current);
+            Assert.Contains("LevelQuitMainMenu(level_id=3,", Output.ToString());
+        }
+
+        [Fact]
         public void LevelFiveAsksForRating()
         {
             PlayLevel();

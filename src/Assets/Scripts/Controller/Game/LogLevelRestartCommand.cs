@@ -16,7 +16,7 @@ namespace Assets.Scripts.Controller.Game
 
         public override void Execute()
         {
-            applicationLogger.LevelRestart(levelModel.CurrentLevel.Id, vehicleModel.CurrentVehicle.Id, gameModel.CurrentTime, levelModel.CurrentLevel.CollectableCoinCount, gameModel.LastResult.CollectedCoin, gameModel.LastResult.CollectedTimer, 0, 0, playerModel.Settings.ControllerType.ToString());
+            applicationLogger.LevelRestart(gameModel.LastResult.Index, vehicleModel.CurrentVehicle.Id, gameModel.CurrentTime, levelModel.LevelList[gameModel.LastResult.Index - 1].CollectableCoinCount, gameModel.LastResult.CollectedCoin, gameModel.LastResult.CollectedTimer, 0, 0, playerModel.Settings.ControllerType.ToString());
         }
     }
 }
