@@ -2,6 +2,7 @@
 // prefabs and bundles as blank placeholders carrying the project's own components — and loads Main.
 using System.Collections.Generic;
 using Assets.ScriptableObjects;
+using Assets.Scripts.Config;
 using Assets.Scripts.Bootstrap;
 using Assets.Scripts.Entity;
 using Assets.Scripts.View.Base;
@@ -103,6 +104,24 @@ namespace Example
             startPoint.SetParent(level.transform);
             startPoint.position = new Vector3(0, 1, 0);
             level.AddComponent<LevelView>().StartPoint = startPoint;
+            Trigger<CoinView>("Coin", level, new Vector3(0, 1, 20));
+            Trigger<DropCoinView>("DropCoin", level, new Vector3(0, 1, 30));
+            Trigger<TimerPickUpView>("TimerPickUp", level, new Vector3(0, 1, 40));
+            Trigger<FixItemView>("FixItem", level, new Vector3(0, 1, 50));
+            Trigger<CheckPointViewView>("CheckPoint", level, new Vector3(0, 1, 60));
+            Trigger<FailPlane>("FailPlane", level, new Vector3(0, -10, 0));
+            Trigger<FinishPoint>("FinishPoint", level, new Vector3(0, 1, 200));
+        }
+
+        /// <summary>
+        /// A level object on a trigger collider; the host reports the car's contact as OnTriggerEnter.
+        /// </summary>
+        private static void Trigger<T>(string name, GameObject level, Vector3 position) where T : Component
+        {
+            var trigger = Make<SphereCollider>(name, level);
+            trigger.isTrigger = true;
+            trigger.transform.position = position;
+            trigger.gameObject.AddComponent<T>();
         }
 
         private static void BuildRoute()
@@ -181,6 +200,8 @@ namespace Example
             var decal = new Material(Shader.Find("Standard"));
 
             var car = EngineHost.CreateAsset(carName);
+            car.tag = GameConfig.PlayerTag;
+            car.AddComponent<SphereCollider>();
             car.AddComponent<MeshRenderer>().sharedMaterial = body;
             var rigidbody = car.AddComponent<Rigidbody>();
             var controller = car.AddComponent<VehicleController>();

@@ -1,8 +1,18 @@
 using strange.extensions.mediation.impl;
 
 /// <summary>
-/// Mediator of FixItemView; no behaviour in this code.
+/// Mediator of FixItemView: a collected fix item plays its effect and is hidden.
 /// </summary>
-public class FixItemMediator : EventMediator
+public class FixItemMediator : EventMediator<FixItemView>
 {
+    public override void OnRegister()
+    {
+        view.dispatcher.AddListener(FixItemEvents.OnFixItemCollected, OnFixItemCollected);
+    }
+
+    private void OnFixItemCollected()
+    {
+        dispatcher.Dispatch(CollectibleVfxEvents.FixItemCollected);
+        view.gameObject.SetActive(false);
+    }
 }

@@ -1,8 +1,12 @@
-using strange.extensions.mediation.impl;
+using Assets.Scripts.Entity;
 
 /// <summary>
-/// View of a fix item of the level; bound to FixItemMediator, no behaviour in this code.
+/// View of a fix item of the level; bound to FixItemMediator.
 /// </summary>
-public class FixItemView : EventView
+public class FixItemView : PlayerTriggerView
 {
+    protected override object EnterEvent
+    {
+        get { return FixItemEvents.OnFixItemCollected; }
+    }
 }

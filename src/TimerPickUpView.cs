@@ -1,8 +1,12 @@
-using strange.extensions.mediation.impl;
+using Assets.Scripts.Entity;
 
 /// <summary>
-/// View of a timer pick-up of the level; bound to TimerPickUpMediator, no behaviour in this code.
+/// View of a timer pick-up of the level; bound to TimerPickUpMediator.
 /// </summary>
-public class TimerPickUpView : EventView
+public class TimerPickUpView : PlayerTriggerView
 {
+    protected override object EnterEvent
+    {
+        get { return TimerPickUpEvents.OnPickUp; }
+    }
 }

@@ -79,5 +79,23 @@ namespace Game.Tests
             Assert.Contains(logged, Output.ToString());
             Assert.Equal(button == "OnUpgradeClick" ? ShopType.Upgrade : ShopType.Car, Get<ISceneModel>().GarageShopType);
         }
+
+        [Fact]
+        public void FailPlaneEndsRunAsStuckOnlyForTheCarWhilePlaying()
+        {
+            PlayLevel();
+            var plane = GameObject.Find("FailPlane");
+            var car = Get<IVehicleModel>().Vehicle.GetComponent<Collider>();
+            plane.SendMessage("OnTriggerEnter", new GameObject("Rock").AddComponent<SphereCollider>());
+            Dispatch(GameEvent.Pause);
+            plane.SendMessage("OnTriggerEnter", car);
+            Assert.Equal(GameState.Pause, Get<IGameModel>().State);
+            Dispatch(GameEvent.Resume);
+            Assert.Equal(GameState.Playing, Get<IGameModel>().State);
+            plane.SendMessage("OnTriggerEnter", car);
+            Assert.Equal(FailType.Stuck, Get<IGameModel>().FailType);
+            Run(0.2f);
+            Assert.Equal(GameElement.FailScreen, Get<IScreenModel>().Current);
+        }
     }
 }

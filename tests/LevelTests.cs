@@ -1,3 +1,4 @@
+using Assets.Scripts.Config;
 using Assets.Scripts.Enum;
 using Assets.Scripts.Event;
 using Assets.Scripts.Model;
@@ -89,6 +90,42 @@ namespace Game.Tests
             Assert.Equal(new Vector3(5, 0, 5), Get<IVehicleModel>().Vehicle.transform.position);
             Assert.Equal(12, gameModel.RemainingTime);
             Assert.Equal(0, Time.timeScale);
+        }
+
+        [Fact]
+        public void DrivingThroughLevelObjectsCollectsKeepsCheckpointAndFinishesOnce()
+        {
+            PlayLevel();
+            var gameModel = Get<IGameModel>();
+            var playerModel = Get<IPlayerModel>();
+            var car = Get<IVehicleModel>().Vehicle.GetComponent<Collider>();
+            var coin = GameObject.Find("Coin");
+            var fixItem = GameObject.Find("FixItem");
+            var checkPoint = GameObject.Find("CheckPoint");
+            var finish = GameObject.Find("FinishPoint");
+            coin.SendMessage("OnTriggerEnter", car);
+            coin.SendMessage("OnTriggerEnter", car);
+            GameObject.Find("DropCoin").SendMessage("OnTriggerEnter", car);
+            fixItem.SendMessage("OnTriggerEnter", car);
+            var remaining = gameModel.RemainingTime;
+            GameObject.Find("TimerPickUp").SendMessage("OnTriggerEnter", car);
+            Assert.Equal(remaining + GameConfig.CollectTimerValue, gameModel.RemainingTime);
+            checkPoint.SendMessage("OnTriggerEnter", car);
+            Assert.Same(checkPoint, gameModel.LastCheckPoint);
+            Assert.Equal(gameModel.RemainingTime, gameModel.CheckPointTimeRemaining);
+            Run(1);
+            Assert.Equal(2, gameModel.LastResult.CollectedCoin);
+            Assert.False(fixItem.activeSelf);
+            Assert.True(Object.FindObjectOfType<CollectibleVfxView>().FixItemVfx.isPlaying);
+            finish.SendMessage("OnTriggerEnter", car);
+            Assert.Equal(GameElement.SuccessScreen, Get<IScreenModel>().Current);
+            Assert.Equal(1, gameModel.LastResult.CollectedTimer);
+            var time = gameModel.CurrentTime;
+            var coins = playerModel.Coin;
+            Run(1);
+            finish.SendMessage("OnTriggerEnter", car);
+            Assert.Equal(time, gameModel.CurrentTime);
+            Assert.Equal(coins, playerModel.Coin);
         }
     }
 }

@@ -148,11 +148,15 @@ namespace UnityEngine
 
         /// <summary>
         /// Calls the method (any visibility) on each behaviour of this object that has it; a method
-        /// of several parameters takes them from an object[] value. Host side: exceptions reach the
-        /// caller.
+        /// of several parameters takes them from an object[] value. An inactive object gets no
+        /// message. Host side: exceptions reach the caller.
         /// </summary>
         public void SendMessage(string methodName, object value)
         {
+            if (!activeInHierarchy)
+            {
+                return;
+            }
             bool received = false;
             foreach (MonoBehaviour behaviour in GetComponents<MonoBehaviour>())
             {

@@ -1,11 +1,25 @@
+using Assets.Scripts.Model;
 using strange.extensions.mediation.impl;
 
 namespace Assets.Scripts.Entity
 {
     /// <summary>
-    /// Mediator of CheckPointViewView; no behaviour in this code.
+    /// Keeps the checkpoint the car has reached, with the remaining time of that moment.
     /// </summary>
-    public class CheckPointViewMediator : EventMediator
+    public class CheckPointViewMediator : EventMediator<CheckPointViewView>
     {
+        [Inject]
+        public IGameModel gameModel { get; set; }
+
+        public override void OnRegister()
+        {
+            view.dispatcher.AddListener(PlayerTriggerView.EnteredEvent, OnReached);
+        }
+
+        private void OnReached()
+        {
+            gameModel.LastCheckPoint = view.gameObject;
+            gameModel.CheckPointTimeRemaining = gameModel.RemainingTime;
+        }
     }
 }

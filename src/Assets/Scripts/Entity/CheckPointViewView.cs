@@ -1,11 +1,9 @@
-using strange.extensions.mediation.impl;
-
 namespace Assets.Scripts.Entity
 {
     /// <summary>
-    /// View of a checkpoint of the level; bound to CheckPointViewMediator, no behaviour in this code.
+    /// View of a checkpoint of the level; bound to CheckPointViewMediator.
     /// </summary>
-    public class CheckPointViewView : EventView
+    public class CheckPointViewView : PlayerTriggerView
     {
     }
 }

@@ -1,11 +1,13 @@
-using strange.extensions.mediation.impl;
-
 namespace Assets.Scripts.Entity
 {
     /// <summary>
-    /// View of a coin of the level; bound to CoinMediator as an EventView, no behaviour in this code.
+    /// View of a coin of the level; bound to CoinMediator as an EventView.
     /// </summary>
-    public class CoinView : EventView
+    public class CoinView : PlayerTriggerView
     {
+        protected override object EnterEvent
+        {
+            get { return CoinViewEvent.Picked; }
+        }
     }
 }

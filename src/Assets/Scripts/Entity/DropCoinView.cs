@@ -1,11 +1,9 @@
-using strange.extensions.mediation.impl;
-
 namespace Assets.Scripts.Entity
 {
     /// <summary>
-    /// View of a dropped coin; bound to CoinMediator as an EventView, no behaviour in this code.
+    /// View of a dropped coin, picked as a coin is; bound to CoinMediator as an EventView.
     /// </summary>
-    public class DropCoinView : EventView
+    public class DropCoinView : CoinView
     {
     }
 }

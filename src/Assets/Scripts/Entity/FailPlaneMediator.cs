@@ -1,11 +1,22 @@
+using Assets.Scripts.Enum;
+using Assets.Scripts.Event;
 using strange.extensions.mediation.impl;
 
 namespace Assets.Scripts.Entity
 {
     /// <summary>
-    /// Mediator of FailPlane; no behaviour in this code.
+    /// The car has left the road and cannot go on: the run fails as Stuck.
     /// </summary>
-    public class FailPlaneMediator : EventMediator
+    public class FailPlaneMediator : EventMediator<FailPlane>
     {
+        public override void OnRegister()
+        {
+            view.dispatcher.AddListener(PlayerTriggerView.EnteredEvent, OnFell);
+        }
+
+        private void OnFell()
+        {
+            dispatcher.Dispatch(GameEvent.Failed, FailType.Stuck);
+        }
     }
 }

@@ -1,11 +1,9 @@
-using strange.extensions.mediation.impl;
-
 namespace Assets.Scripts.Entity
 {
     /// <summary>
-    /// View of the level's finish point; bound to FinishPointMediator, no behaviour in this code.
+    /// View of the level's finish point; bound to FinishPointMediator.
     /// </summary>
-    public class FinishPoint : EventView
+    public class FinishPoint : PlayerTriggerView
     {
     }
 }
