@@ -226,7 +226,7 @@ namespace Example
             {
                 var texture = new Texture2D(8, 8) { name = "Vinyl" + category };
                 var sprite = Sprite.Create(texture, new Rect(0, 0, 8, 8), new Vector2(0.5f, 0.5f));
-                decals.Vinyls.Add(new VehicleVinyl { id = "Vinyl" + category, sprite = sprite, category = category });
+                decals.Vinyls.Add(new VehicleVinyl { id = "Vinyl" + category, sprite = sprite });
             }
 
             var exhaust = Make<CarExhaustControllerView>("Exhaust", car);

@@ -19,7 +19,6 @@ namespace Game.Tests
         [Theory]
         [InlineData(ShowResult.Finished, true)]
         [InlineData(ShowResult.Skipped, false)]
-        [InlineData(ShowResult.Failed, false)]
         public void RewardedAdPaysOnlyAFinishedView(ShowResult result, bool paid)
         {
             Boot();

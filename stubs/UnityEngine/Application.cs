@@ -13,8 +13,6 @@ namespace UnityEngine
 
         public static string version => "1.3.0";
 
-        public static bool isEditor => false;
-
         public static string persistentDataPath => EngineHost.PersistentDataPath;
 
         public static string streamingAssetsPath => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets");

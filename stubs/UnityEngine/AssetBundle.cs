@@ -1,5 +1,4 @@
 // Stand-in for Unity's UnityEngine.AssetBundle (engine not available here).
-using System;
 using System.IO;
 using System.Linq;
 
@@ -33,14 +32,5 @@ namespace UnityEngine
         public T LoadAsset<T>(string name) where T : Object => assets.OfType<T>().FirstOrDefault(asset => asset.name == name);
 
         public T[] LoadAllAssets<T>() where T : Object => assets.OfType<T>().ToArray();
-
-        public void Unload(bool unloadAllLoadedObjects)
-        {
-            if (unloadAllLoadedObjects)
-            {
-                Array.ForEach(assets, Engine.DestroyNow);
-            }
-            Engine.DestroyNow(this);
-        }
     }
 }

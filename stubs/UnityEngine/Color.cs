@@ -25,9 +25,5 @@ namespace UnityEngine
         public static Color red => new Color(1f, 0f, 0f);
 
         public static Color white => new Color(1f, 1f, 1f);
-
-        public static Color black => new Color(0f, 0f, 0f);
-
-        public static Color clear => new Color(0f, 0f, 0f, 0f);
     }
 }

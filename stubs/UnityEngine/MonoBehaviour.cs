@@ -28,11 +28,6 @@ namespace UnityEngine
             return new Coroutine(this, routine);
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            routine.Stop();
-        }
-
         public void StopCoroutine(IEnumerator routine)
         {
             Stop(coroutine => coroutine.routine == routine);

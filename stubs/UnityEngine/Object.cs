@@ -14,8 +14,6 @@ namespace UnityEngine
 
         public virtual string name { get; set; } = "";
 
-        public int GetInstanceID() => instanceId;
-
         /// <summary>
         /// Destroys the object at the end of the frame in which t seconds (scaled) have passed.
         /// </summary>
@@ -35,16 +33,9 @@ namespace UnityEngine
             gameObject.transform.root.gameObject.ownScene = Engine.dontDestroyScene;
         }
 
-        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, null);
-
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
-            return (T)ObjectCloner.Instantiate(original, parent, null, Quaternion.identity);
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return (T)ObjectCloner.Instantiate(original, null, position, rotation);
+            return (T)ObjectCloner.Instantiate(original, parent);
         }
 
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();

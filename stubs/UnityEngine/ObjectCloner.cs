@@ -18,7 +18,7 @@ namespace UnityEngine
         /// The clone lands under parent, else in the active scene; once it is complete it gets
         /// Awake / OnEnable when it is live.
         /// </summary>
-        internal static Object Instantiate(Object original, Transform parent, Vector3? position, Quaternion rotation)
+        internal static Object Instantiate(Object original, Transform parent)
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null)
@@ -30,11 +30,6 @@ namespace UnityEngine
             GameObject root = CopyTree(source, map, components);
             root.name = source.name + "(Clone)";
             components.ForEach(component => CopyFields(component, map[component], map));
-            if (position.HasValue)
-            {
-                root.transform.localPosition = position.Value;
-                root.transform.localRotation = rotation;
-            }
             root.ownScene = Engine.NewObjectScene;
             if (parent != null)
             {

@@ -21,11 +21,6 @@ namespace UnityEngine
             isPlaying = true;
         }
 
-        public void Stop()
-        {
-            isPlaying = false;
-        }
-
         /// <summary>
         /// The emission settings of a system.
         /// </summary>

@@ -24,11 +24,6 @@ namespace UnityEngine
 
         public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
 
-        public Vector3 eulerAngles => new Vector3(
-            Degrees(Math.Asin(Mathf.Clamp(2f * (w * x - y * z), -1f, 1f))),
-            Degrees(Math.Atan2(2f * (x * z + w * y), 1f - 2f * (x * x + y * y))),
-            Degrees(Math.Atan2(2f * (x * y + w * z), 1f - 2f * (x * x + z * z))));
-
         public static Quaternion AngleAxis(float angle, Vector3 axis)
         {
             double half = angle * Mathf.Deg2Rad / 2;
@@ -37,8 +32,6 @@ namespace UnityEngine
         }
 
         public static Quaternion Euler(float x, float y, float z) => AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
-
-        public static Quaternion Euler(Vector3 euler) => Euler(euler.x, euler.y, euler.z);
 
         public static Quaternion Inverse(Quaternion rotation) => new Quaternion(-rotation.x, -rotation.y, -rotation.z, rotation.w);
 
@@ -56,12 +49,6 @@ namespace UnityEngine
             var axis = new Vector3(rotation.x, rotation.y, rotation.z);
             Vector3 twice = 2f * Vector3.Cross(axis, point);
             return point + rotation.w * twice + Vector3.Cross(axis, twice);
-        }
-
-        static float Degrees(double radians)
-        {
-            float degrees = (float)(radians * Mathf.Rad2Deg) % 360f;
-            return degrees < 0f ? degrees + 360f : degrees;
         }
     }
 }

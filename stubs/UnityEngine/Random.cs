@@ -12,10 +12,5 @@ namespace UnityEngine
         /// From min to max, both included.
         /// </summary>
         public static float Range(float minInclusive, float maxInclusive) => minInclusive + (float)generator.NextDouble() * (maxInclusive - minInclusive);
-
-        /// <summary>
-        /// From min up to max, max excluded.
-        /// </summary>
-        public static int Range(int minInclusive, int maxExclusive) => generator.Next(minInclusive, maxExclusive);
     }
 }

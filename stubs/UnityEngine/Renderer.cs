@@ -28,13 +28,11 @@ namespace UnityEngine
         public Material[] sharedMaterials
         {
             get { return (Material[])shared.Clone(); }
-            set { shared = (Material[])value.Clone(); }
         }
 
         public Material material
         {
             get { return shared.Length > 0 ? Instance(0) : null; }
-            set { sharedMaterial = value; }
         }
 
         public Material[] materials
@@ -47,7 +45,6 @@ namespace UnityEngine
                 }
                 return sharedMaterials;
             }
-            set { sharedMaterials = value; }
         }
 
         Material Instance(int index)

@@ -22,12 +22,6 @@ namespace UnityEngine
             set { transform.position = value; }
         }
 
-        public Quaternion rotation
-        {
-            get { return transform.rotation; }
-            set { transform.rotation = value; }
-        }
-
         /// <summary>
         /// Pushes away from the explosion point, seen upwardsModifier lower, with a force falling
         /// linearly to zero at the radius; a kinematic body or one outside the radius stays as it is.

@@ -32,8 +32,6 @@ namespace UnityEngine
 
         public Transform root => parentTransform == null ? this : parentTransform.root;
 
-        public int childCount => children.Count;
-
         public Vector3 position
         {
             get { return parentTransform == null ? localPosition : parentTransform.TransformPoint(localPosition); }
@@ -46,32 +44,7 @@ namespace UnityEngine
             set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
         }
 
-        public Vector3 eulerAngles
-        {
-            get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value); }
-        }
-
-        public Vector3 forward => rotation * Vector3.forward;
-
-        public Vector3 up => rotation * Vector3.up;
-
         Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
-
-        public Transform GetChild(int index) => children[index];
-
-        /// <summary>
-        /// Child by name, or by a path of names separated by '/'.
-        /// </summary>
-        public Transform Find(string name)
-        {
-            Transform found = this;
-            foreach (string part in name.Split('/'))
-            {
-                found = found?.children.Find(child => child.name == part);
-            }
-            return found;
-        }
 
         public Vector3 TransformPoint(Vector3 point)
         {

@@ -6,8 +6,6 @@ namespace UnityEngine.Advertisements
     /// </summary>
     public static class Advertisement
     {
-        public static bool isInitialized { get; private set; }
-
         /// <summary>
         /// Host side, not Unity API: what the next ad shown reports (Finished unless set).
         /// </summary>
@@ -15,14 +13,6 @@ namespace UnityEngine.Advertisements
 
         public static void Initialize(string gameId, bool testMode = false)
         {
-            isInitialized = true;
-        }
-
-        public static bool IsReady() => isInitialized;
-
-        public static void Show()
-        {
-            Show(null, null);
         }
 
         public static void Show(ShowOptions showOptions)
@@ -37,7 +27,6 @@ namespace UnityEngine.Advertisements
 
         internal static void Reset()
         {
-            isInitialized = false;
             NextResult = ShowResult.Finished;
         }
     }

@@ -32,8 +32,6 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetSceneByName(string name) => Engine.loadedScenes.Find(scene => scene.name == name);
 
-        public static Scene GetActiveScene() => Engine.activeScene;
-
         public static bool SetActiveScene(Scene scene)
         {
             if (scene.isLoaded)

@@ -28,10 +28,6 @@ namespace Assets.Scripts.Config
         {
         }
 
-        public MainContext(UnityEngine.MonoBehaviour view, ContextStartupFlags flags) : base(view, flags)
-        {
-        }
-
         protected override void mapBindings()
         {
             base.mapBindings();

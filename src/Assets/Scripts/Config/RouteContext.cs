@@ -12,10 +12,6 @@ namespace Assets.Scripts.Config
         {
         }
 
-        public RouteContext(UnityEngine.MonoBehaviour view, strange.extensions.context.api.ContextStartupFlags flags) : base(view, flags)
-        {
-        }
-
         protected override void mapBindings()
         {
             base.mapBindings();

@@ -59,11 +59,8 @@ namespace Assets.Scripts.Model
             Vehicle.transform.position = point.position;
             Vehicle.transform.rotation = point.rotation;
             var body = Vehicle.GetComponent<Rigidbody>();
-            if (body != null)
-            {
-                body.velocity = Vector3.zero;
-                body.angularVelocity = Vector3.zero;
-            }
+            body.velocity = Vector3.zero;
+            body.angularVelocity = Vector3.zero;
         }
 
         public void Enable()
@@ -77,15 +74,13 @@ namespace Assets.Scripts.Model
         }
 
         /// <summary>
-        /// Shows the saved state on the vehicle: its colour, when it has one and the vehicle has a
-        /// colour controller.
+        /// Shows the saved state on the vehicle: its colour, when it has one.
         /// </summary>
         public void SetUpgrades(VehicleStateVo state)
         {
-            var colorController = Vehicle.GetComponent<VehicleColorController>();
-            if (state != null && state.Color != null && colorController != null)
+            if (state != null && state.Color != null)
             {
-                colorController.ChangeColorById(state.Color, false);
+                Vehicle.GetComponent<VehicleColorController>().ChangeColorById(state.Color, false);
             }
         }
     }

@@ -39,12 +39,14 @@ namespace Assets.Scripts.View.Base
             // nothing nonzero was saved.
             if (Level == 0)
             {
-                OnLevelChange(Level = _tempValue != 0 ? _tempValue : 1);
+                Level = _tempValue != 0 ? _tempValue : 1;
+                OnLevelChange(Level);
             }
             else
             {
                 _tempValue = Level;
-                OnLevelChange(Level = 0f);
+                Level = 0f;
+                OnLevelChange(Level);
             }
         }
     }

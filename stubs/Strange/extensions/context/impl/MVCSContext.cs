@@ -44,7 +44,7 @@ namespace strange.extensions.context.impl
             dispatcher.commandBinders.Add(commandBinder);
 
             mapBindings();
-            commandBinder.ReactTo(ContextEvent.START, new DispatchedEvent { type = ContextEvent.START, target = dispatcher });
+            commandBinder.ReactTo(ContextEvent.START, new DispatchedEvent { type = ContextEvent.START });
         }
 
         public InjectionBinder injectionBinder { get; }

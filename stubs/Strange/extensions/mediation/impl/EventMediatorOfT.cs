@@ -13,10 +13,5 @@ namespace strange.extensions.mediation.impl
         {
             dispatcher.Dispatch(evt);
         }
-
-        public void DispatchToContext(object evt, object data)
-        {
-            dispatcher.Dispatch(evt, data);
-        }
     }
 }

@@ -2,13 +2,11 @@
 namespace strange.extensions.dispatcher.eventdispatcher.api
 {
     /// <summary>
-    /// A dispatched event: its key, the dispatcher that sent it and its data.
+    /// A dispatched event: its key and its data.
     /// </summary>
     public interface IEvent
     {
         object type { get; set; }
-
-        object target { get; set; }
 
         object data { get; set; }
     }

@@ -10,8 +10,6 @@ namespace strange.extensions.dispatcher.eventdispatcher.impl
     {
         public object type { get; set; }
 
-        public object target { get; set; }
-
         public object data { get; set; }
     }
 }

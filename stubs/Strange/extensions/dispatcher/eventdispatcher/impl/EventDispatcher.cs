@@ -24,7 +24,7 @@ namespace strange.extensions.dispatcher.eventdispatcher.impl
         /// </summary>
         public void Dispatch(object eventType, object data)
         {
-            var evt = data as IEvent ?? new DispatchedEvent { type = eventType, target = this, data = data };
+            var evt = data as IEvent ?? new DispatchedEvent { type = eventType, data = data };
             foreach (var commandBinder in commandBinders.ToArray())
             {
                 commandBinder.ReactTo(eventType, evt);
