@@ -2,8 +2,8 @@
 // prefabs and bundles as blank placeholders carrying the project's own components — and loads Main.
 using System.Collections.Generic;
 using Assets.ScriptableObjects;
-using Assets.Scripts.Config;
 using Assets.Scripts.Bootstrap;
+using Assets.Scripts.Config;
 using Assets.Scripts.Entity;
 using Assets.Scripts.View.Base;
 using Assets.Scripts.View.Car;
