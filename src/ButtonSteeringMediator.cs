@@ -30,6 +30,11 @@ public class ButtonSteeringMediator : EventMediator<ButtonSteeringView>
             OnStartLevel();
     }
 
+    public override void OnRemove()
+    {
+        dispatcher.RemoveListener(GameEvent.StartLevel, OnStartLevel);
+    }
+
     void OnStartLevel()
     {
         // Nothing is wired until the car is loaded, so the view keeps a null controller and its

@@ -13,6 +13,12 @@ public class CarExhaustControllerMediator : EventMediator<CarExhaustControllerVi
         dispatcher.AddListener(CarExhaustEvents.RequestStopExhaustAnim, OnExhaustAnimRStopRequested);
     }
 
+    public override void OnRemove()
+    {
+        dispatcher.RemoveListener(CarExhaustEvents.RequestPlayExhaustAnim, OnExhaustAnimRequested);
+        dispatcher.RemoveListener(CarExhaustEvents.RequestStopExhaustAnim, OnExhaustAnimRStopRequested);
+    }
+
     /// <summary>
     /// Stops the coroutines first, so a pending burst cannot re-enable particles after this stop.
     /// </summary>

@@ -28,7 +28,8 @@ public class CarExhaustControllerView : EventView
 
     /// <summary>
     /// Fades start lifetime to 0 over 0.3 s and only then stops emission. Particle module structs
-    /// write through to the system, so the local copies still take effect.
+    /// write through to the system, so the local copies still take effect. The fade carries this
+    /// view as its id, so a later EnableParticles can stop it.
     /// </summary>
     public void DisableParticles()
     {
@@ -39,6 +40,7 @@ public class CarExhaustControllerView : EventView
 
             // The tween works on a local copy of the multiplier and pushes it back on each update.
             DOTween.To(() => currentLifeTime, x => currentLifeTime = x, 0, 0.3f)
+                .SetId(this)
                 .OnUpdate(() =>
                 {
                     var mainModule = loopParticle.main;
@@ -52,10 +54,12 @@ public class CarExhaustControllerView : EventView
     }
 
     /// <summary>
-    /// Steady flame: emissionRate per second with a 0.4 lifetime multiplier.
+    /// Steady flame: emissionRate per second with a 0.4 lifetime multiplier. A fade still running
+    /// from DisableParticles is stopped first, so it cannot put the flame out.
     /// </summary>
     public void EnableParticles()
     {
+        DOTween.Kill(this);
         foreach (ParticleSystem loopParticle in particles)
         {
             var currentEmission = loopParticle.emission;

@@ -11,4 +11,9 @@ public class CoinParticlesControllerMediator : EventMediator<CoinParticlesContro
         dispatcher.AddListener(CollectibleVfxEvents.CoinCollected, view.OnCoinCollected);
         DispatchToContext(GameEvent.CoinChanged);
     }
+
+    public override void OnRemove()
+    {
+        dispatcher.RemoveListener(CollectibleVfxEvents.CoinCollected, view.OnCoinCollected);
+    }
 }

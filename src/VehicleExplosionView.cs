@@ -16,12 +16,14 @@ public class VehicleExplosionView : EventView {
 
     public VehicleController vehicleController;
 
+    private bool exploded;
+
     void OnCollisionEnter(Collision collision)
     {
 
-        // Any collision with a relative speed above 5 triggers the explosion, whatever the other
-        // collider is.
-        if (collision.relativeVelocity.magnitude > 5)
+        // The first collision with a relative speed above 5 triggers the explosion, whatever the
+        // other collider is.
+        if (!exploded && collision.relativeVelocity.magnitude > 5)
         {
             Explode();
         }
@@ -32,6 +34,7 @@ public class VehicleExplosionView : EventView {
 
     void Explode()
     {
+        exploded = true;
         vehicleController.enabled = false;
 
         // Impulse of 7000 from a point 2 units back along world -z, with radius 100 and an upward

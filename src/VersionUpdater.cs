@@ -10,8 +10,10 @@ public class VersionUpdater : MonoBehaviour
     void Start()
     {
 
-        // Reads the Base64 string stored under the application identifier;
+        // Reads the Base64 string stored under the application identifier, when one is stored;
         // Convert.FromBase64String throws a FormatException if the data is not valid Base64.
+        if (!PlayerPrefs.HasKey(Application.identifier))
+            return;
         string stringData = PlayerPrefs.GetString(Application.identifier);
         byte[] result = Convert.FromBase64String(stringData);
         object res = FromByteArray(result);

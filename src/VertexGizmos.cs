@@ -12,7 +12,7 @@ public class VertexGizmos : MonoBehaviour {
 	void OnDrawGizmos()
 	{
 		// Draw a red wire sphere at the selected vertex
-		Vector3[] verticies = GetComponentInChildren<MeshFilter>().mesh.vertices;
+		Vector3[] verticies = GetComponentInChildren<MeshFilter>().sharedMesh.vertices;
 		Gizmos.color = Color.red;
 		Gizmos.DrawWireSphere(transform.TransformPoint(verticies[selectedGizmo]) , 0.1f);
 		vertexPosition = transform.TransformPoint (verticies [selectedGizmo]);

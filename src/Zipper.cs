@@ -31,8 +31,8 @@ public class Zipper : MonoBehaviour
 		using (FileStream fs = new FileStream("s.xml", FileMode.Create)) {
 		
 			using (GZipStream gs
-			   = new GZipStream(fs, CompressionMode.Decompress)) {
-			   gs.Read(bytes,0,bytes.Length);
+			   = new GZipStream(new MemoryStream(bytes), CompressionMode.Decompress)) {
+			   gs.CopyTo(fs);
 			}
 
 		}

@@ -25,9 +25,13 @@ namespace Game.Tests
             Assert.Equal(ShopType.Car, Get<ISceneModel>().GarageShopType);
             Assert.Equal(GameElement.GarageScreen, Get<IScreenModel>().Current);
             Assert.Same(car, vehicleModel.Vehicle);
+            var oldPaint = car.GetComponent<VehicleColorController>().colorMaterial;
             vehicleModel.SetById(3);
             Dispatch(GameEvent.VehicleChanged);
             Assert.Equal("Truck(Clone)", vehicleModel.Vehicle.name);
+            Dispatch(PaintShopEvent.ChangeColor, vehicleModel.Vehicle.GetComponent<VehicleColorController>().Colors[1]);
+            Run(1);
+            Assert.Equal(1, oldPaint.GetFloat("_Brightness"));
         }
 
         [Fact]

@@ -76,19 +76,27 @@ namespace Game.Tests
             Assert.Equal(GameState.Playing, Get<IGameModel>().State);
             Assert.Equal(1, Time.timeScale);
             Assert.True(audio.enabled);
+            Run(0.1f);
+            GameObject.Find("Coin").SendMessage("OnTriggerEnter", Get<IVehicleModel>().Vehicle.GetComponent<Collider>());
+            Run(1);
+            Assert.Equal(1, Get<IGameModel>().LastResult.CollectedCoin);
         }
 
         [Fact]
         public void CheckPointPutsCarBackWithItsRemainingTime()
         {
             PlayLevel();
+            Run(1);
             var gameModel = Get<IGameModel>();
+            var elapsed = gameModel.CurrentTime;
             gameModel.LastCheckPoint = new GameObject("CheckPoint");
             gameModel.LastCheckPoint.transform.position = new Vector3(5, 0, 5);
             gameModel.CheckPointTimeRemaining = 12;
             Dispatch(GameEvent.CheckPoint);
             Assert.Equal(new Vector3(5, 0, 5), Get<IVehicleModel>().Vehicle.transform.position);
             Assert.Equal(12, gameModel.RemainingTime);
+            Assert.True(elapsed >= 1);
+            Assert.Equal(elapsed, gameModel.CurrentTime);
             Assert.Equal(0, Time.timeScale);
         }
 

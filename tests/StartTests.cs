@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Assets.Scripts.Config;
 using Assets.Scripts.Entity;
@@ -64,6 +65,24 @@ namespace Game.Tests
             Assert.Equal(2, QualitySettings.GetQualityLevel());
             Assert.Equal(CameraMode.Top, Get<IVehicleModel>().CameraMode);
             Assert.Contains("[Analytics] RetentionConversion(days=3)", Output.ToString());
+        }
+
+        [Fact]
+        public void DaysSinceFirstLoginReadTheSameAfterARegionChange()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+                Boot();
+                CultureInfo.CurrentCulture = new CultureInfo("en-US");
+                Boot();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.Contains("[Analytics] RetentionConversion(days=0)", Output.ToString());
         }
     }
 }

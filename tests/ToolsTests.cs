@@ -59,7 +59,7 @@ namespace Game.Tests
         {
             var gizmos = Add<VertexGizmos>();
             gizmos.transform.position = new Vector3(1, 2, 3);
-            gizmos.gameObject.AddComponent<MeshFilter>().mesh = new Mesh { vertices = new[] { Vector3.zero, new Vector3(4, 5, 6) } };
+            gizmos.gameObject.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = new[] { Vector3.zero, new Vector3(4, 5, 6) } };
             gizmos.selectedGizmo = 1;
             gizmos.gameObject.SendMessage("OnDrawGizmos");
             Assert.Equal(new Vector3(5, 7, 9), gizmos.vertexPosition);

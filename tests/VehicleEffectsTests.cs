@@ -57,6 +57,11 @@ namespace Game.Tests
             Dispatch(CarExhaustEvents.RequestStopExhaustAnim);
             Run(0.5f);
             Assert.Equal("0/0", State(flame));
+            Dispatch(CarExhaustEvents.RequestStopExhaustAnim);
+            Run(Frame);
+            Dispatch(CarExhaustEvents.RequestPlayExhaustAnim);
+            Run(0.5f);
+            Assert.Equal("150/0.4", State(flame));
         }
 
         [Fact]
@@ -92,6 +97,10 @@ namespace Game.Tests
             Assert.Equal("True False 0", state());
             car.SendMessage("OnCollisionEnter", new Collision(new Vector3(0, 0, 5.1f)));
             Assert.Equal("False True 1", state());
+            var velocity = explosion.mRigidBody.velocity;
+            car.SendMessage("OnCollisionEnter", new Collision(new Vector3(0, 8, 0)));
+            Assert.Equal("False True 1", state());
+            Assert.Equal(velocity, explosion.mRigidBody.velocity);
             Assert.NotEqual(Vector3.zero, explosion.mRigidBody.velocity);
             foreach (var tyre in explosion.Tyres)
             {

@@ -33,6 +33,17 @@ namespace DG.Tweening
             }
         }
 
+        /// <summary>
+        /// Stops the playing tweens with the given id, without completing them.
+        /// </summary>
+        public static void Kill(object id)
+        {
+            if (updater != null)
+            {
+                updater.Tweens.RemoveAll(tween => Equals(tween.Id, id));
+            }
+        }
+
         internal static void Remove(Tween tween)
         {
             if (updater != null)

@@ -19,6 +19,14 @@ namespace DG.Tweening
 
         internal float Elapsed { get; private set; }
 
+        internal object Id { get; private set; }
+
+        public Tween SetId(object id)
+        {
+            Id = id;
+            return this;
+        }
+
         public Tween OnUpdate(TweenCallback action)
         {
             updateAction = action;

@@ -6,6 +6,6 @@ namespace UnityEngine
     /// </summary>
     public sealed class MeshFilter : Component
     {
-        public Mesh mesh { get; set; }
+        public Mesh sharedMesh { get; set; }
     }
 }

@@ -30,11 +30,12 @@ namespace Assets.Scripts.Controller.Game
             vehicleModel.SetCamera(vehicleModel.CameraMode);
             vehicleModel.Disable();
             Time.timeScale = 0;
-            // The game state is reset before the remaining time is restored. The reset would
-            // otherwise overwrite the checkpoint time.
+            // The game state is reset before the remaining time and the run's elapsed time are
+            // restored. The reset would otherwise overwrite them.
+            var currentTime = gameModel.CurrentTime;
             gameModel.Reset(levelModel.CurrentLevelIndex);
             gameModel.RemainingTime = gameModel.CheckPointTimeRemaining;
-            gameModel.CurrentTime = gameModel.CurrentTime;
+            gameModel.CurrentTime = currentTime;
             dispatcher.Dispatch(ScreenEvent.ChangeScreen, GameElement.HudScreen);
         }
     }

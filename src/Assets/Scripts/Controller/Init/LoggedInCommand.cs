@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Assets.Scripts.Service.BackEnd;
 using strange.extensions.command.impl;
 using UnityEngine;
@@ -29,17 +30,26 @@ namespace Assets.Scripts.Controller.Init
 
             // Dates are truncated to midnight, so Days counts calendar days since the first login.
             var currentDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+            // The date is written as year-month-day whatever the device's language or region, so a
+            // change of either does not change how it reads.
+            const string dateFormat = "yyyy-MM-dd";
             if (PlayerPrefs.HasKey("FirstLogin"))
             {
-                // The date is written and parsed in the current culture's short date format.
-                var firstDate = DateTime.Parse(PlayerPrefs.GetString("FirstLogin"));
+                // A date stored by an earlier version, in the current culture's short date format,
+                // is parsed as before.
+                var storedDate = PlayerPrefs.GetString("FirstLogin");
+                DateTime firstDate;
+                if (!DateTime.TryParseExact(storedDate, dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out firstDate))
+                {
+                    firstDate = DateTime.Parse(storedDate);
+                }
                 var days = (currentDate - firstDate).Days;
                 applicationLogger.RetentionConversion(days);
             }
             else
             {
                 // The first login is only recorded; no retention event is sent that day.
-                PlayerPrefs.SetString("FirstLogin", currentDate.ToShortDateString());
+                PlayerPrefs.SetString("FirstLogin", currentDate.ToString(dateFormat, CultureInfo.InvariantCulture));
             }
             backEndService.LoadData();
         }

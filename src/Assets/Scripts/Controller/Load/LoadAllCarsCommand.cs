@@ -53,6 +53,7 @@ namespace Assets.Scripts.Controller.Load
                 // Bundles are keyed by asset bundle path, the same key LoadCarCommand looks up.
                 vehicleModel.BundleMap.Add(Utility.GetAssetBundlePath(bundle.name), bundle);
             }
+            Release();
         }
     }
 }

@@ -37,6 +37,13 @@ namespace Assets.Scripts.View.Car
             this.view.dispatcher.AddListener(GameEvent.CameraFocus, this.OnCameraFocus);
         }
 
+        public override void OnRemove()
+        {
+            this.dispatcher.RemoveListener(VinylShopEvent.PreviewVinyl, this.OnPreviewVinyl);
+            this.dispatcher.RemoveListener(VinylShopEvent.EndPreviewVinyl, this.OnEndPreviewVinyl);
+            this.dispatcher.RemoveListener(VinylShopEvent.OnCategorySelect, this.OnCategorySelect);
+        }
+
         private void OnCameraFocus(IEvent payload)
         {
             this.dispatcher.Dispatch(GameEvent.CameraFocus, payload);
