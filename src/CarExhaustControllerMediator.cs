@@ -10,19 +10,19 @@ public class CarExhaustControllerMediator : EventMediator<CarExhaustControllerVi
         view.DisableParticles();
 
         dispatcher.AddListener(CarExhaustEvents.RequestPlayExhaustAnim, OnExhaustAnimRequested);
-        dispatcher.AddListener(CarExhaustEvents.RequestStopExhaustAnim, OnExhaustAnimRStopRequested);
+        dispatcher.AddListener(CarExhaustEvents.RequestStopExhaustAnim, OnExhaustAnimStopRequested);
     }
 
     public override void OnRemove()
     {
         dispatcher.RemoveListener(CarExhaustEvents.RequestPlayExhaustAnim, OnExhaustAnimRequested);
-        dispatcher.RemoveListener(CarExhaustEvents.RequestStopExhaustAnim, OnExhaustAnimRStopRequested);
+        dispatcher.RemoveListener(CarExhaustEvents.RequestStopExhaustAnim, OnExhaustAnimStopRequested);
     }
 
     /// <summary>
     /// Stops the coroutines first, so a pending burst cannot re-enable particles after this stop.
     /// </summary>
-    private void OnExhaustAnimRStopRequested(strange.extensions.dispatcher.eventdispatcher.api.IEvent payload)
+    private void OnExhaustAnimStopRequested(strange.extensions.dispatcher.eventdispatcher.api.IEvent payload)
     {
         StopAllCoroutines();
         view.DisableParticles();

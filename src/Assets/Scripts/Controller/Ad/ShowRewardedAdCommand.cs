@@ -32,9 +32,9 @@ namespace Assets.Scripts.Controller.Ad
         /// Only a finished view pays coins. A failed or skipped view gives no reward and nothing is
         /// saved.
         /// </summary>
-        void AdCallbackhandler(UnityEngine.Advertisements.ShowResult obj)
+        void AdCallbackhandler(ShowResult result)
         {
-            switch (obj)
+            switch (result)
             {
                 case ShowResult.Failed:
                     break;

@@ -15,14 +15,14 @@ namespace Assets.Scripts.Controller.Base
 
         public override void Execute()
         {
-            GameObject VehicleCameraSetup = GameObject.Find("GarageCamera");
-            if (VehicleCameraSetup != null)
+            GameObject garageCamera = GameObject.Find("GarageCamera");
+            if (garageCamera != null)
             {
                 screenModel.Canvas.worldCamera = null;
                 return;
             }
-            GameObject RouteVehicle = GameObject.Find("RouteCamera");
-            if (RouteVehicle != null)
+            GameObject routeCamera = GameObject.Find("RouteCamera");
+            if (routeCamera != null)
             {
                 screenModel.Canvas.worldCamera = null;
                 return;

@@ -32,21 +32,21 @@ namespace Assets.Scripts.Controller.Init
         {
             dispatcher.Dispatch(GameEvent.CheckCamera);
 
-            var playerModel2 = backEndService.GetData<PlayerModel>();
+            var savedPlayerModel = backEndService.GetData<PlayerModel>();
 
-            playerModel.LastLevelIndex = playerModel2.LastLevelIndex;
-            playerModel.NextLevelIndex = playerModel2.NextLevelIndex;
-            playerModel.Coin = playerModel2.Coin;
-            playerModel.LastPlayedLevel = playerModel2.LastPlayedLevel;
-            playerModel.Results = playerModel2.Results;
-            playerModel.Settings = playerModel2.Settings;
-            playerModel.VehicleMap = playerModel2.VehicleMap;
-            playerModel.SelectedCarId = playerModel2.SelectedCarId;
+            playerModel.LastLevelIndex = savedPlayerModel.LastLevelIndex;
+            playerModel.NextLevelIndex = savedPlayerModel.NextLevelIndex;
+            playerModel.Coin = savedPlayerModel.Coin;
+            playerModel.LastPlayedLevel = savedPlayerModel.LastPlayedLevel;
+            playerModel.Results = savedPlayerModel.Results;
+            playerModel.Settings = savedPlayerModel.Settings;
+            playerModel.VehicleMap = savedPlayerModel.VehicleMap;
+            playerModel.SelectedCarId = savedPlayerModel.SelectedCarId;
             // Inventory and reward data may be missing from the saved data. Defaults keep them
             // non-null.
-            playerModel.Inventory = playerModel2.Inventory ?? new Inventory();
-            playerModel.NeverShowRate = playerModel2.NeverShowRate;
-            rewardModel.UserData = playerModel2.RewardData ?? new RewardUserData();
+            playerModel.Inventory = savedPlayerModel.Inventory ?? new Inventory();
+            playerModel.NeverShowRate = savedPlayerModel.NeverShowRate;
+            rewardModel.UserData = savedPlayerModel.RewardData ?? new RewardUserData();
             // The player model and the reward model share one RewardUserData, so the session
             // recorded next is saved along with the player.
             playerModel.RewardData = rewardModel.UserData;

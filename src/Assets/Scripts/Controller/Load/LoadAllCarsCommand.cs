@@ -38,8 +38,8 @@ namespace Assets.Scripts.Controller.Load
             for (int i = 0; i < carNames.Length; i++)
             {
                 var bundle = loader.LoadBundleFromStreamingAssets(Utility.GetAssetBundlePath(carNames[i]));
-                Material[] prefab = bundle.LoadAllAssets<Material>();
-                foreach (Material material in prefab)
+                Material[] materials = bundle.LoadAllAssets<Material>();
+                foreach (Material material in materials)
                 {
                     // Each material's shader is replaced with the runtime shader of the same name.
                     // Materials whose shader is not found keep the one from the bundle.

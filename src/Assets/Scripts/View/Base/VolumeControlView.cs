@@ -13,7 +13,7 @@ namespace Assets.Scripts.View.Base
         public Text VolumeLabel;
         public Button MuteButton;
         public string LabelPrecision = "0.00";
-        private float _tempValue;
+        private float _levelBeforeMute;
 
         public float Level
         {
@@ -39,12 +39,12 @@ namespace Assets.Scripts.View.Base
             // nothing nonzero was saved.
             if (Level == 0)
             {
-                Level = _tempValue != 0 ? _tempValue : 1;
+                Level = _levelBeforeMute != 0 ? _levelBeforeMute : 1;
                 OnLevelChange(Level);
             }
             else
             {
-                _tempValue = Level;
+                _levelBeforeMute = Level;
                 Level = 0f;
                 OnLevelChange(Level);
             }
