@@ -35,7 +35,6 @@ public class CarExhaustControllerView : EventView
     {
         foreach (ParticleSystem loopParticle in particles)
         {
-            var currentEmission = loopParticle.emission;
             var currentLifeTime = loopParticle.main.startLifetimeMultiplier;
 
             // The tween works on a local copy of the multiplier and pushes it back on each update.

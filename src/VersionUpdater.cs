@@ -16,7 +16,7 @@ public class VersionUpdater : MonoBehaviour
             return;
         string stringData = PlayerPrefs.GetString(Application.identifier);
         byte[] result = Convert.FromBase64String(stringData);
-        object res = FromByteArray(result);
+        FromByteArray(result);
        
     }
 
@@ -31,8 +31,7 @@ public class VersionUpdater : MonoBehaviour
 
             try
             {
-                object obj = binForm.Deserialize(memStream);
-                return obj;
+                return binForm.Deserialize(memStream);
             }
             catch (Exception e)
             {

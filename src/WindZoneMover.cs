@@ -16,7 +16,6 @@ public class WindZoneMover : MonoBehaviour
         // Phase keeps decreasing, and the sine repeats about every 5.2 s (2π / 1.2).
         phase -= Time.deltaTime * 1.2f;
         // Keeps x and z, and moves y between 120 and 280 around a height of 200.
-        var pos = new Vector3(transform.position.x, 200+(Mathf.Sin(phase)*80), transform.position.z);
-        transform.position = pos;
+        transform.position = new Vector3(transform.position.x, 200+(Mathf.Sin(phase)*80), transform.position.z);
     }
 }

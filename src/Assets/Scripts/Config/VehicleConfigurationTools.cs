@@ -84,8 +84,7 @@ namespace Assets.Scripts.Config
         /// </summary>
         public static VehicleConfigurations ParseValues(string JsonData)
         {
-            VehicleConfigurations configurations = JsonUtility.FromJson<VehicleConfigurations>(JsonData);
-            return configurations;
+            return JsonUtility.FromJson<VehicleConfigurations>(JsonData);
         }
         /// <summary>
         /// Builds the built-in list of vehicle profiles and writes it to Path as JSON. Any existing

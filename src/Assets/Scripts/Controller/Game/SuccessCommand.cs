@@ -69,7 +69,7 @@ namespace Assets.Scripts.Controller.Game
                 if (playerModel.Results.Count != 0 && playerModel.Results.Count > gameModel.LastResult.Index - 1)
                 {
                     newUpdate = true;
-                    var levelResult = (LevelResultVo) playerModel.Results[gameModel.LastResult.Index - 1];
+                    var levelResult = playerModel.Results[gameModel.LastResult.Index - 1];
                     gameModel.LastResult.RewardedCoin = 0;
 
                     if (gameModel.LastResult.StarCount == 3)

@@ -32,12 +32,10 @@ namespace Assets.Scripts.View.Car
 
         public VehicleVinyl GetItem(string id)
         {
-            VehicleVinyl item = Vinyls.Find(delegate (VehicleVinyl current)
+            return Vinyls.Find(delegate (VehicleVinyl current)
             {
                 return current.id == id;
             });
-
-            return item;
         }
 
         public void Initialize()
